@@ -58,7 +58,7 @@ namespace Zenvator.BalloonLogger.BLM
                             status.Messages.Add(
                                 new AnalyzeMessageItem(
                                     "Signature invalid - File modified!",
-                                    AnalyzeMessageType.ERROR
+                                    AnalyzeMessageType.Error
                                 )
                             );
                         }
@@ -67,7 +67,7 @@ namespace Zenvator.BalloonLogger.BLM
                             status.Messages.Add(
                                 new AnalyzeMessageItem(
                                     "Signature revoked - Correctly signed, but with an old key!",
-                                    AnalyzeMessageType.WARNING
+                                    AnalyzeMessageType.Warning
                                 )
                             );
                         }
@@ -76,7 +76,7 @@ namespace Zenvator.BalloonLogger.BLM
                             status.Messages.Add(
                                 new AnalyzeMessageItem(
                                     "Signature ok.",
-                                    AnalyzeMessageType.INFO
+                                    AnalyzeMessageType.Info
                                 )
                             );
                         }
@@ -89,7 +89,7 @@ namespace Zenvator.BalloonLogger.BLM
                         status.Messages.Add(
                             new AnalyzeMessageItem(
                                 "Error processing track: " + ex.Message,
-                                AnalyzeMessageType.ERROR
+                                AnalyzeMessageType.Error
                             )
                         );
                     }
