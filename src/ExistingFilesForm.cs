@@ -2,8 +2,18 @@ using System.Windows.Forms;
 
 namespace Zenvator.BalloonLogger.BLM
 {
-    public class ExistingFilesForm : Form
+    /// <summary>
+    /// Asks whether files that already exist in a folder may be overwritten: Yes to overwrite,
+    /// No to cancel.
+    /// </summary>
+    public partial class ExistingFilesForm : Form
     {
-        public ExistingFilesForm(string path, string[] files) { }
+        public ExistingFilesForm(string path, string[] files)
+        {
+            InitializeComponent();
+
+            labelPath.Text = path;
+            listBoxFiles.Items.AddRange(files);
+        }
     }
 }

@@ -22,6 +22,16 @@ namespace Zenvator.BalloonLogger.BLM {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
+            // Checked after SetCompatibleTextRenderingDefault, which must come before the first
+            // window.
+            if (DateTime.Today > VersionManager.ExpiryDate) {
+                MessageBox.Show("This version of BLM expired on " + VersionManager.ExpiryDate.ToShortDateString() + ".\nThe new version is available at " + VersionManager.UpgradeUrl, "Version expired", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (DateTime.Today > VersionManager.WarnDate) {
+                MessageBox.Show("This version of BLM expires on " + VersionManager.ExpiryDate.ToShortDateString() + ".\nThe new version is available at " + VersionManager.UpgradeUrl, "Version expires soon", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+
             Application.Run(new MainForm());
 
             // Runs only after the main form closes. A failed save warns but does not stop
