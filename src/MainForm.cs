@@ -65,15 +65,7 @@ namespace Zenvator.BalloonLogger.BLM
         {
             VersionManager versionManager = new VersionManager();
             versionManager.UpdateCheckCompleted += new VersionManager.UpdateCheckCompletedEventHandler(this.versionManager_UpdateCheckCompleted);
-            try
-            {
-                versionManager.CheckUpgradeBackground();
-            }
-            catch (Exception)
-            {
-                // Without the check's settings the window works as well, it just tells of no new
-                // version.
-            }
+            versionManager.CheckUpgradeBackground();
         }
 
         private void versionManager_UpdateCheckCompleted(object sender, VersionManager.UpdateCheckCompletedEventArgs e)

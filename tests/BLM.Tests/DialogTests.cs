@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zenvator.BalloonLogger.BLM;
@@ -10,45 +9,6 @@ using Zenvator.BalloonLogger.BLM.config;
 
 namespace BLM.Tests
 {
-    /// <summary>
-    /// Answers each modal window (message box or dialog) that opens while it runs, as a user
-    /// would: a timer's ticks run inside the modal loop. Mono's message box is a Form too.
-    /// </summary>
-    internal sealed class DialogAnswerer : IDisposable
-    {
-        private readonly Timer timer = new Timer();
-        public readonly List<Form> Shown = new List<Form>();
-
-        public DialogAnswerer(DialogResult answer, Action<Form> look = null)
-        {
-            timer.Interval = 50;
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !Shown.Contains(f)).ToList())
-                {
-                    Shown.Add(form);
-                    if (look != null)
-                    {
-                        look(form);
-                    }
-                    form.DialogResult = answer;
-                }
-            };
-            timer.Start();
-        }
-
-        public void Dispose()
-        {
-            timer.Dispose();
-        }
-
-        // A designer field of a form
-        public static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-    }
-
     public class DialogTests
     {
         [Fact]
@@ -57,7 +17,7 @@ namespace BLM.Tests
             using (UTCShiftSelectionForm form = new UTCShiftSelectionForm())
             {
                 form.UTCOffset = 5400;
-                NumericUpDown hours = DialogAnswerer.Field<NumericUpDown>(form, "numericUTCOffset");
+                NumericUpDown hours = TestEnvironment.Field<NumericUpDown>(form, "numericUTCOffset");
                 Assert.Equal(1.5m, hours.Value);
 
                 hours.Value = 2;
@@ -84,13 +44,13 @@ namespace BLM.Tests
             {
                 batch.Show();
                 batch.LoadFiles(new[] { TestEnvironment.DataFile("flight.igc") });
-                DialogAnswerer.Field<Button>(batch, "buttonProcess").PerformClick();
+                TestEnvironment.Field<Button>(batch, "buttonProcess").PerformClick();
 
                 // Yes goes on to the run, which ends with a message box
                 Assert.Equal(overwritten ? 2 : 1, answerer.Shown.Count);
                 ExistingFilesForm asked = Assert.IsType<ExistingFilesForm>(answerer.Shown[0]);
-                Assert.Equal(folder, DialogAnswerer.Field<Label>(asked, "labelPath").Text);
-                Assert.Equal(new[] { "flight.wpt" }, DialogAnswerer.Field<ListBox>(asked, "listBoxFiles").Items.Cast<string>());
+                Assert.Equal(folder, TestEnvironment.Field<Label>(asked, "labelPath").Text);
+                Assert.Equal(new[] { "flight.wpt" }, TestEnvironment.Field<ListBox>(asked, "listBoxFiles").Items.Cast<string>());
                 Assert.Equal(overwritten, File.ReadAllText(wpt) != "old");
             }
         }

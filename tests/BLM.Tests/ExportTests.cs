@@ -114,23 +114,22 @@ namespace BLM.Tests
             string folder = TestEnvironment.NewTempFolder();
             List<ProcessStatus> status;
             using (BatchAnalyzeForm form = new BatchAnalyzeForm(false, null))
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
             {
                 form.LoadSettings(settings);
                 form.Show();
-                form.Controls.Find("textDestination", true)[0].Text = folder;
+                TestEnvironment.Field<TextBox>(form, "textDestination").Text = folder;
                 foreach (string name in new[] { "checkBoxWpt", "checkBoxPlt", "checkBoxGPX", "checkBoxBFAText", "checkBoxExcel" })
                 {
-                    ((CheckBox)form.Controls.Find(name, true)[0]).Checked = true;
+                    TestEnvironment.Field<CheckBox>(form, name).Checked = true;
                 }
                 form.LoadFiles(new[] { "flight.igc", "second.igc", "broken.igc" }.Select(TestEnvironment.DataFile).ToArray());
 
-                // Closes the message box that ends the run
-                timer.Interval = 100;
-                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f != form).ToList().ForEach(f => f.Close());
-                timer.Start();
-                ((Button)form.Controls.Find("buttonProcess", true)[0]).PerformClick();
-                status = (List<ProcessStatus>)((DataGridView)form.Controls.Find("dataGridStatus", true)[0]).DataSource;
+                // Answers the message box that ends the run
+                using (new DialogAnswerer(DialogResult.OK))
+                {
+                    TestEnvironment.Field<Button>(form, "buttonProcess").PerformClick();
+                }
+                status = (List<ProcessStatus>)TestEnvironment.Field<DataGridView>(form, "dataGridStatus").DataSource;
             }
 
             Assert.Equal(new[] { "flight.gpx", "flight.plt", "flight.txt", "flight.wpt", "logger.xlsx",

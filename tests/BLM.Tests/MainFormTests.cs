@@ -13,7 +13,7 @@ namespace BLM.Tests
         // Chooses an entry of one of the main window's tool strip combo boxes
         private static void Choose(MainForm main, string combo, string text)
         {
-            ToolStripComboBox box = DialogAnswerer.Field<ToolStripComboBox>(main, combo);
+            ToolStripComboBox box = TestEnvironment.Field<ToolStripComboBox>(main, combo);
             box.SelectedItem = box.Items.Cast<object>().Single(item => item.ToString() == text);
         }
 
@@ -46,7 +46,7 @@ namespace BLM.Tests
                 Choose(main, "toolStripComboGrid", "WGS84 Lat/Lon");
                 Choose(main, "toolStripComboAltitude", "GPS (m)");
                 main.LoadTrackFile(TestEnvironment.DataFile("flight.igc"));
-                DataGridView marks = DialogAnswerer.Field<DataGridView>(main.MdiChildren[0], "markerList");
+                DataGridView marks = TestEnvironment.Field<DataGridView>(main.MdiChildren[0], "markerList");
                 double metres = (double)marks["Altitude", 0].Value;
 
                 Choose(main, "toolStripComboAltitude", "GPS (ft)");
@@ -73,7 +73,7 @@ namespace BLM.Tests
                 Choose(main, "toolStripComboAltitude", "GPS (m)");
                 using (new DialogAnswerer(DialogResult.Cancel, form => batchSettings = ((BatchAnalyzeForm)form).AnalyzeSettings))
                 {
-                    DialogAnswerer.Field<ToolStripMenuItem>(main, "batchAnalyzeToolStripMenuItem").PerformClick();
+                    TestEnvironment.Field<ToolStripMenuItem>(main, "batchAnalyzeToolStripMenuItem").PerformClick();
                 }
                 main.Close();
             }

@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zenvator.BalloonLogger.BLM;
@@ -11,11 +10,6 @@ namespace BLM.Tests
 {
     public class TrackTests
     {
-        internal static T Control<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         // Lat/Lon, pressure altitude in metres, QNH 1010, two hours ahead of UTC
         internal static AnalyzeSettings Settings()
         {
@@ -33,7 +27,7 @@ namespace BLM.Tests
         {
             using (AnalyzeForm form = new AnalyzeForm(TestEnvironment.DataFile("flight.igc"), Settings()))
             {
-                DataGridView marks = Control<DataGridView>(form, "markerList");
+                DataGridView marks = TestEnvironment.Field<DataGridView>(form, "markerList");
                 Assert.Equal(2, marks.Rows.Count);
                 DataGridViewCellCollection mark = marks.Rows[0].Cells;
                 Assert.Equal(1, mark["Marker"].Value);
@@ -47,7 +41,7 @@ namespace BLM.Tests
                 Assert.Equal("Altitude [m]", marks.Columns["Altitude"].HeaderText);
                 Assert.Equal("Latitude", marks.Columns["Position1"].HeaderText);
 
-                DataGridView goals = Control<DataGridView>(form, "goalList");
+                DataGridView goals = TestEnvironment.Field<DataGridView>(form, "goalList");
                 Assert.Equal(2, goals.Rows.Count);
                 DataGridViewCellCollection goal = goals.Rows[0].Cells;
                 Assert.Equal(1, goal["GoalNo"].Value);
@@ -60,9 +54,9 @@ namespace BLM.Tests
                 Assert.Equal("012", goals.Rows[1].Cells["declGoal"].Value);
                 Assert.Equal("", goals.Rows[1].Cells["declAlt"].Value);
 
-                Assert.Equal("042", Control<TextBox>(form, "textLoggerID").Text);
-                Assert.Equal("Signature ok.", Control<ListBox>(form, "listMessages").Items[0].ToString());
-                Assert.False(Control<DataGridView>(form, "flightList").Visible);
+                Assert.Equal("042", TestEnvironment.Field<TextBox>(form, "textLoggerID").Text);
+                Assert.Equal("Signature ok.", TestEnvironment.Field<ListBox>(form, "listMessages").Items[0].ToString());
+                Assert.False(TestEnvironment.Field<DataGridView>(form, "flightList").Visible);
             }
             // Without extended reading the declaration positions stay empty
             IgcTrack plain = new IgcTrack(TestEnvironment.DataFile("flight.igc"), Settings(), false);
@@ -82,7 +76,7 @@ namespace BLM.Tests
                 settings.QNH = 1013.25;
                 form.SettingsChanged(settings);
 
-                DataGridView marks = Control<DataGridView>(form, "markerList");
+                DataGridView marks = TestEnvironment.Field<DataGridView>(form, "markerList");
                 DataGridViewCellCollection mark = marks.Rows[0].Cells;
                 Assert.Equal(new DateTime(2016, 8, 15, 9, 5, 0), mark["Time"].Value);
                 Assert.StartsWith("32T ", (string)mark["Position1"].Value);
@@ -91,11 +85,11 @@ namespace BLM.Tests
                 Assert.Equal("Altitude [ft]", marks.Columns["Altitude"].HeaderText);
                 Assert.Equal("Easting", marks.Columns["Position1"].HeaderText);
                 Assert.Equal("Northing", marks.Columns["Position2"].HeaderText);
-                DataGridView goals = Control<DataGridView>(form, "goalList");
+                DataGridView goals = TestEnvironment.Field<DataGridView>(form, "goalList");
                 Assert.Equal("Decl. Pos. Altitude [ft]", goals.Columns["DeclPositionAlt"].HeaderText);
                 Assert.Equal(2034.12, (double)goals.Rows[0].Cells["DeclPositionAlt"].Value, 2);
                 // GPS altitude needs no QNH, so only the signature message stays
-                Assert.Single(Control<ListBox>(form, "listMessages").Items);
+                Assert.Single(TestEnvironment.Field<ListBox>(form, "listMessages").Items);
             }
         }
 
@@ -107,14 +101,14 @@ namespace BLM.Tests
             IgcTrack track = new IgcTrack(TestEnvironment.DataFile("flight.igc"), settings, true);
             using (ShowHeaderForm form = new ShowHeaderForm(track))
             {
-                DataGridView rows = Control<DataGridView>(form, "headerList");
+                DataGridView rows = TestEnvironment.Field<DataGridView>(form, "headerList");
                 string[] values = new string[5];
                 for (int i = 0; i < 5; i++)
                 {
                     values[i] = (string)rows.Rows[i].Cells[1].Value;
                 }
                 Assert.Equal(new[] { "042", "12", "3.1", "1010", "3.5m" }, values);
-                string text = Control<TextBox>(form, "textHeader").Text;
+                string text = TestEnvironment.Field<TextBox>(form, "textHeader").Text;
                 Assert.Contains("HFDTE150816", text);
                 Assert.Contains("XXXTask 1 flown", text);
             }
