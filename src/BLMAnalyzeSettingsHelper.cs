@@ -8,6 +8,7 @@ namespace Zenvator.BalloonLogger.BLM
         public void SaveToSettingsFile(config.Analysis analysis, AnalyzeSettings asettings)
         {
             analysis.QNH = asettings.QNH;
+            analysis.IgnoreSignature = asettings.IgnoreSignature;
             analysis.CoordSystem = asettings.CoordSystem.Name;
             analysis.AltitudeSource = asettings.AltitudeMode.Source;
             analysis.AltitudeUnit = asettings.AltitudeMode.Unit;

@@ -17,6 +17,7 @@ namespace BLM.Tests
             SettingsManager manager = SettingsManager.GetInstance();
             AnalyzeSettings saved = new AnalyzeSettings();
             saved.QNH = 1005;
+            saved.IgnoreSignature = true;
             saved.CoordSystem = manager.GetCoordSystemFromName("UTM WGS84");
             saved.AltitudeMode = AltitudeMode.GetList()[3];
             saved.UTCOffset = 7200;
@@ -36,6 +37,7 @@ namespace BLM.Tests
             AnalyzeSettings read = new AnalyzeSettings();
             helper.ReadFromSettingsFile(manager.BLMSettings.Analysis, read);
             Assert.Equal(1005, read.QNH);
+            Assert.True(read.IgnoreSignature);
             Assert.Same(saved.CoordSystem, read.CoordSystem);
             Assert.Equal("GPS (m)", read.AltitudeMode.ToString());
             Assert.Equal(7200, read.UTCOffset);
