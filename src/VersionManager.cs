@@ -145,30 +145,32 @@ namespace Zenvator.BalloonLogger.BLM {
                 pairs.Add("Minor", v.Minor.ToString());
                 pairs.Add("Build", v.Tag);
 
-                System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("Select ProcessorId From Win32_processor");
-                System.Management.ManagementObjectCollection mn = searcher.Get();
-
-                string cpuID = "";
-                // Only the first processor's ID is used.
-                foreach (System.Management.ManagementObject dev in mn) {
-                    cpuID = dev["ProcessorId"].ToString();
-                    break;
-                }
-
-                if (cpuID != "") {
-
-                    // MD5 gives 16 bytes, which Base64 encodes as 24 characters ending in "==".
-                    // Dropping those leaves 22, of which the first 16 are sent.
-                    System.Security.Cryptography.MD5CryptoServiceProvider ms = new System.Security.Cryptography.MD5CryptoServiceProvider();
-                    byte[] cpuHash = ms.ComputeHash(System.Text.Encoding.UTF8.GetBytes(cpuID));
-                    string cpuEnc = System.Convert.ToBase64String(cpuHash, 0, cpuHash.Length);
-                    cpuID = cpuEnc.Substring(0, cpuEnc.Length - 2); // we remove the trailing equal signs
-
-                    pairs.Add("DeviceHash", cpuID.Substring(0, 16));
-                }
-
                 byte[] response = null;
+                // A failed hardware query or a processor without an ID yields null, like a
+                // network error.
                 try {
+                    string cpuID = "";
+                    using (System.Management.ManagementObjectSearcher searcher = new System.Management.ManagementObjectSearcher("Select ProcessorId From Win32_processor"))
+                    using (System.Management.ManagementObjectCollection mn = searcher.Get()) {
+                        // Only the first processor's ID is used.
+                        foreach (System.Management.ManagementObject dev in mn) {
+                            cpuID = dev["ProcessorId"].ToString();
+                            break;
+                        }
+                    }
+
+                    if (cpuID != "") {
+
+                        // MD5 gives 16 bytes, which Base64 encodes as 24 characters ending in "==".
+                        // Dropping those leaves 22, of which the first 16 are sent.
+                        System.Security.Cryptography.MD5CryptoServiceProvider ms = new System.Security.Cryptography.MD5CryptoServiceProvider();
+                        byte[] cpuHash = ms.ComputeHash(System.Text.Encoding.UTF8.GetBytes(cpuID));
+                        string cpuEnc = System.Convert.ToBase64String(cpuHash, 0, cpuHash.Length);
+                        cpuID = cpuEnc.Substring(0, cpuEnc.Length - 2); // we remove the trailing equal signs
+
+                        pairs.Add("DeviceHash", cpuID.Substring(0, 16));
+                    }
+
                     response = client.UploadValues(UpgradeCheckUrl, pairs);
 
                     string rs = Encoding.ASCII.GetString(response);
@@ -185,7 +187,10 @@ namespace Zenvator.BalloonLogger.BLM {
 
                         return newVersion;
                     }
-                } catch (System.Exception) { }
+                } catch (System.Exception) {
+                } finally {
+                    client.Dispose();
+                }
             }
             return null;
         }

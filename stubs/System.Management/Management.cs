@@ -6,7 +6,7 @@ using System.IO;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private string query;
 
@@ -55,6 +55,11 @@ namespace System.Management
             return new ManagementObjectCollection(processors);
         }
 
+        // Nothing native is held here
+        public void Dispose()
+        {
+        }
+
         // Values are decimal ("6") or hexadecimal ("0x41")
         private static string toHex(string value)
         {
@@ -63,7 +68,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private List<ManagementObject> objects;
 
@@ -75,6 +80,10 @@ namespace System.Management
         public IEnumerator GetEnumerator()
         {
             return objects.GetEnumerator();
+        }
+
+        public void Dispose()
+        {
         }
     }
 
