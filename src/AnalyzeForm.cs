@@ -313,14 +313,13 @@ namespace Zenvator.BalloonLogger.BLM
         // Save track as OZI plt
         public void SaveAsPlt()
         {
-            // Create a new track object and reanalyze it. Otherwise the filting, etc would have been applied twice
-            var newTrack = new IgcTrack(track.Filename, settings, true);
-
             saveFileDialogPLT.FileName = Path.GetFileNameWithoutExtension(filename) + ".plt";
             if (saveFileDialogPLT.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
+                    // Create a new track object and reanalyze it. Otherwise the filting, etc would have been applied twice
+                    var newTrack = new IgcTrack(track.Filename, settings, true);
                     new TrackPltFileCreator(newTrack).CreateAndSave(saveFileDialogPLT.FileName);
                 }
                 catch (Exception ex)
@@ -339,14 +338,13 @@ namespace Zenvator.BalloonLogger.BLM
         // Save track as GPX
         public void SaveAsGPX()
         {
-            // Create a new track object and reanalyze it. Otherwise the filting, etc would have been applied twice
-            var newTrack = new IgcTrack(track.Filename, settings, true);
-
             saveFileDialogGPX.FileName = Path.GetFileNameWithoutExtension(filename) + ".gpx";
             if (saveFileDialogGPX.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
+                    // Create a new track object and reanalyze it. Otherwise the filting, etc would have been applied twice
+                    var newTrack = new IgcTrack(track.Filename, settings, true);
                     new GpxFile(newTrack).Save(saveFileDialogGPX.FileName);
                 }
                 catch (Exception ex)
@@ -359,14 +357,13 @@ namespace Zenvator.BalloonLogger.BLM
 
         public void SaveAsTXT()
         {
-            // Create a new track object and reanalyze it. Otherwise the filting, etc would have been applied twice
-            var newTrack = new IgcTrack(track.Filename, settings, true);
-
             saveFileDialogText.FileName = Path.GetFileNameWithoutExtension(filename) + ".txt";
             if (saveFileDialogText.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
+                    // Create a new track object and reanalyze it. Otherwise the filting, etc would have been applied twice
+                    var newTrack = new IgcTrack(track.Filename, settings, true);
                     new BFATextFile(newTrack).Save(saveFileDialogText.FileName);
                 }
                 catch (Exception ex)
