@@ -18,7 +18,7 @@ namespace Zenvator.BalloonLogger.BLM {
 
             this.textFilename.Text = track.Filename;
             // Header and logbook share one text box, header first.
-            this.textHeader.Text = track.Header + "\n" + track.Logbook;
+            this.textHeader.Text = track.Header + System.Environment.NewLine + track.Logbook;
         }
 
         private void headerList_CellContentClick(object sender, DataGridViewCellEventArgs e) {
