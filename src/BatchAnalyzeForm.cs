@@ -61,6 +61,8 @@ namespace Zenvator.BalloonLogger.BLM
             clockTimer.Tick += new System.EventHandler(this.updateClock);
             clockTimer.Enabled = true;
             updateClock(null, null);
+            // Released when the form closes; a running timer would keep the closed form alive.
+            this.FormClosed += (sender, e) => clockTimer.Dispose();
         }
 
         private void updateClock(object ob, EventArgs a)
@@ -181,6 +183,12 @@ namespace Zenvator.BalloonLogger.BLM
             buttonClose.Enabled = !isrunning;
             checkBoxBFAText.Enabled = !isrunning;
             checkBoxGPX.Enabled = !isrunning;
+
+            // The QNH box stays disabled unless the altitude mode is pressure based.
+            if (!isrunning)
+            {
+                analyzeSettingsChanged();
+            }
         }
 
         private void buttonSelectFolder_Click(object sender, EventArgs e)
