@@ -269,22 +269,22 @@ namespace Zenvator.BalloonLogger.BLM
             }
             foreach (ProcessStatus s in processStatus)
             {
-                string pltfile = Path.GetFileNameWithoutExtension((string)s.ShortFilename) + ".plt";
+                string pltfile = Path.GetFileNameWithoutExtension(s.ShortFilename) + ".plt";
                 if (checkBoxPlt.Checked && File.Exists(Path.Combine(wptpath, pltfile)))
                 {
                     existingFiles.Add(pltfile);
                 }
-                string wptfile = Path.GetFileNameWithoutExtension((string)s.ShortFilename) + ".wpt";
+                string wptfile = Path.GetFileNameWithoutExtension(s.ShortFilename) + ".wpt";
                 if (checkBoxWpt.Checked && File.Exists(Path.Combine(wptpath, wptfile)))
                 {
                     existingFiles.Add(wptfile);
                 }
-                string gpxfile = Path.GetFileNameWithoutExtension((string)s.ShortFilename) + ".gpx";
+                string gpxfile = Path.GetFileNameWithoutExtension(s.ShortFilename) + ".gpx";
                 if (checkBoxGPX.Checked && File.Exists(Path.Combine(wptpath, gpxfile)))
                 {
                     existingFiles.Add(gpxfile);
                 }
-                string txtfile = Path.GetFileNameWithoutExtension((string)s.ShortFilename) + ".txt";
+                string txtfile = Path.GetFileNameWithoutExtension(s.ShortFilename) + ".txt";
                 if (checkBoxBFAText.Checked && File.Exists(Path.Combine(wptpath, txtfile)))
                 {
                     existingFiles.Add(txtfile);
