@@ -132,7 +132,7 @@ namespace Zenvator.BalloonLogger.BLM
             // Set track info
             textFilename.Text = filename;
             textLoggerID.Text = track.LoggerID;
-            textPilot.Text       = track.PilotID.ToString();
+            textPilot.Text = track.PilotID.ToString();
 
             // Update column names (format may have changed)
             updateColumnNames();

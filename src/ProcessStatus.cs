@@ -79,12 +79,12 @@ namespace Zenvator.BalloonLogger.BLM {
 
         public String LoggerID {
             get { return loggerID; }
-            set {  loggerID = value; }
+            set { loggerID = value; }
         }
 
         public String PilotID {
             get { return pilotID; }
-            set {  pilotID = value; }
+            set { pilotID = value; }
         }
 
         public AnalyzeMessageList Messages {

@@ -38,7 +38,7 @@ namespace Zenvator.BalloonLogger.BLM {
             // shutdown.
             try {
                 SettingsManager.GetInstance().SaveConfig();
-            } catch (Exception    ex) {
+            } catch (Exception ex) {
                 MessageBox.Show("Error saving configuration:\n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
