@@ -109,9 +109,7 @@ namespace Zenvator.BalloonLogger.BLM {
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
             Version nv = (Version)e.Result;
-            Boolean newVersionAvailable = false;
-
-            newVersionAvailable = (nv != null);
+            Boolean newVersionAvailable = (nv != null);
 
             if (UpdateCheckCompleted != null)
                 UpdateCheckCompleted(this, new UpdateCheckCompletedEventArgs(newVersionAvailable, nv));
