@@ -247,7 +247,7 @@ namespace Zenvator.BalloonLogger.BLM
 
         private void buttonProcess_Click(object sender, EventArgs e)
         {
-            string wptpath = textDestination.Text;
+            string destFolder = textDestination.Text;
             List<string> existingFiles = new List<string>();
 
             AnalyzeSettings aset = this.AnalyzeSettings;
@@ -263,29 +263,29 @@ namespace Zenvator.BalloonLogger.BLM
 
             // Output names come from the input's base name alone. Two inputs such as a\x.igc and
             // b\x.igc both map to x.wpt, and the later track overwrites the earlier one.
-            if (checkBoxExcel.Checked && File.Exists(Path.Combine(wptpath, "logger.xlsx")))
+            if (checkBoxExcel.Checked && File.Exists(Path.Combine(destFolder, "logger.xlsx")))
             {
                 existingFiles.Add("logger.xlsx");
             }
             foreach (ProcessStatus s in processStatus)
             {
                 string pltfile = Path.GetFileNameWithoutExtension(s.ShortFilename) + ".plt";
-                if (checkBoxPlt.Checked && File.Exists(Path.Combine(wptpath, pltfile)))
+                if (checkBoxPlt.Checked && File.Exists(Path.Combine(destFolder, pltfile)))
                 {
                     existingFiles.Add(pltfile);
                 }
                 string wptfile = Path.GetFileNameWithoutExtension(s.ShortFilename) + ".wpt";
-                if (checkBoxWpt.Checked && File.Exists(Path.Combine(wptpath, wptfile)))
+                if (checkBoxWpt.Checked && File.Exists(Path.Combine(destFolder, wptfile)))
                 {
                     existingFiles.Add(wptfile);
                 }
                 string gpxfile = Path.GetFileNameWithoutExtension(s.ShortFilename) + ".gpx";
-                if (checkBoxGPX.Checked && File.Exists(Path.Combine(wptpath, gpxfile)))
+                if (checkBoxGPX.Checked && File.Exists(Path.Combine(destFolder, gpxfile)))
                 {
                     existingFiles.Add(gpxfile);
                 }
                 string txtfile = Path.GetFileNameWithoutExtension(s.ShortFilename) + ".txt";
-                if (checkBoxBFAText.Checked && File.Exists(Path.Combine(wptpath, txtfile)))
+                if (checkBoxBFAText.Checked && File.Exists(Path.Combine(destFolder, txtfile)))
                 {
                     existingFiles.Add(txtfile);
                 }
@@ -294,7 +294,7 @@ namespace Zenvator.BalloonLogger.BLM
             {
                 // Processing continues only when the dialog returns Yes. Any other result leaves
                 // all files untouched.
-                if (new ExistingFilesForm(wptpath, existingFiles.ToArray()).ShowDialog() != DialogResult.Yes)
+                if (new ExistingFilesForm(destFolder, existingFiles.ToArray()).ShowDialog() != DialogResult.Yes)
                 {
                     return;
                 }
@@ -318,10 +318,10 @@ namespace Zenvator.BalloonLogger.BLM
 
                 s.Status = ProcessStatus.StatusEnum.Processing;
 
-                string wptfile = Path.Combine(wptpath, Path.GetFileNameWithoutExtension(s.ShortFilename) + ".wpt");
-                string pltfile = Path.Combine(wptpath, Path.GetFileNameWithoutExtension(s.ShortFilename) + ".plt");
-                string gpxfile = Path.Combine(wptpath, Path.GetFileNameWithoutExtension(s.ShortFilename) + ".gpx");
-                string bfafile = Path.Combine(wptpath, Path.GetFileNameWithoutExtension(s.ShortFilename) + ".txt");
+                string wptfile = Path.Combine(destFolder, Path.GetFileNameWithoutExtension(s.ShortFilename) + ".wpt");
+                string pltfile = Path.Combine(destFolder, Path.GetFileNameWithoutExtension(s.ShortFilename) + ".plt");
+                string gpxfile = Path.Combine(destFolder, Path.GetFileNameWithoutExtension(s.ShortFilename) + ".gpx");
+                string bfafile = Path.Combine(destFolder, Path.GetFileNameWithoutExtension(s.ShortFilename) + ".txt");
 
                 try
                 {
@@ -419,7 +419,7 @@ namespace Zenvator.BalloonLogger.BLM
                     // The workbook is saved once after all tracks, even if some of them failed. A
                     // save failure is shown in a dialog only and does not appear in any file's
                     // status.
-                    logger.Save(Path.Combine(wptpath, @"logger.xlsx"));
+                    logger.Save(Path.Combine(destFolder, @"logger.xlsx"));
                 }
             }
             catch (Exception exp)
